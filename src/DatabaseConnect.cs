@@ -383,10 +383,8 @@ namespace KartyPojazdowDealer
 				value = Convert.ToString(Result[param_name]);
 				SetConfigurationValue(param_name, value);
 				
-				param_name="server_smtp";
-				// The old column is named serwer_smtp but the setting is stored under the key
-				// server_smtp; code that reads this setting must use the key as written here.
-				value = Convert.ToString(Result["serwer_smtp"]);
+				param_name="serwer_smtp";
+				value = Convert.ToString(Result[param_name]);
 				SetConfigurationValue(param_name, value);
 
 				param_name="nazwa";

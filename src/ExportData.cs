@@ -144,9 +144,7 @@ namespace KartyPojazdowDealer
 				System.Windows.Forms.MessageBox.Show("Brak uprawanień dostępu do pliku!\n"+ notPermit.Message,"Bład dostępu do pliku",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 
-			// The returned name has ".enc" appended to the written file's name; this method
-			// creates no such file.
-			return exportFileName+".enc";
+			return exportFileName;
 		}
 
 

@@ -35,6 +35,14 @@ namespace KartyPojazdowDealer
 		private DatabaseConnect dc;
 		private System.Drawing.Point mouseGridPosition;
 		private bool dataGridSave;
+
+		public FormEksportData()
+		{
+			InitializeComponent();
+
+			dc = DatabaseConnect.GetDatabaseConnect();
+			FillGridEksportDanych();
+		}
 	
 		#region Config
 		/// <summary>
@@ -388,6 +396,8 @@ namespace KartyPojazdowDealer
 			{
 				//przeprowadzenie eksportu
 				resultForm = export.ExportToFile();
+				//wysłanie pliku eksportu
+				export.SendFile(resultForm);
 
 			}catch (ExportDataException ex)
 			{

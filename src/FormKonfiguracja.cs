@@ -345,7 +345,6 @@ namespace KartyPojazdowDealer
 			this.butOK.AccessibleName = resources.GetString("butOK.AccessibleName");
 			this.butOK.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("butOK.Anchor")));
 			this.butOK.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("butOK.BackgroundImage")));
-			this.butOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.butOK.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("butOK.Dock")));
 			this.butOK.Enabled = ((bool)(resources.GetObject("butOK.Enabled")));
 			this.butOK.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("butOK.FlatStyle")));
@@ -829,6 +828,7 @@ namespace KartyPojazdowDealer
 			this.txtPrzedrostek.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtPrzedrostek.TextAlign")));
 			this.txtPrzedrostek.Visible = ((bool)(resources.GetObject("txtPrzedrostek.Visible")));
 			this.txtPrzedrostek.WordWrap = ((bool)(resources.GetObject("txtPrzedrostek.WordWrap")));
+			this.txtPrzedrostek.TextChanged += new System.EventHandler(this.txtPrzedrostek_TextChanged);
 			// 
 			// tabSendInfo
 			// 
@@ -901,6 +901,7 @@ namespace KartyPojazdowDealer
 			this.txtAdresEmail.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtAdresEmail.TextAlign")));
 			this.txtAdresEmail.Visible = ((bool)(resources.GetObject("txtAdresEmail.Visible")));
 			this.txtAdresEmail.WordWrap = ((bool)(resources.GetObject("txtAdresEmail.WordWrap")));
+			this.txtAdresEmail.TextChanged += new System.EventHandler(this.txtAdresEmail_TextChanged);
 			// 
 			// FormKonfiguracja
 			// 
@@ -1041,8 +1042,8 @@ namespace KartyPojazdowDealer
 				// data" prompt instead of saving silently.
 				pressOkButton = false;
 
-				// Returning false keeps the dialog open. This holds even though butOK has
-				// DialogResult.OK, so invalid data never closes the form from OK.
+				// Returning false keeps the dialog open, so invalid data never closes the form
+				// from OK.
 				if (!UpdateData())
 					e.Cancel = true;
 			}
