@@ -177,6 +177,18 @@ namespace KartyPojazdowDealer.Tests
 
 		private void Obsluz()
 		{
+			try
+			{
+				Rozmowa();
+			}
+			catch (Exception)
+			{
+				// serwer zatrzymany, zanim ktoś się połączył
+			}
+		}
+
+		private void Rozmowa()
+		{
 			using (TcpClient klient = listener.AcceptTcpClient())
 			using (StreamReader czytnik = new StreamReader(klient.GetStream(), Encoding.ASCII))
 			using (StreamWriter pisarz = new StreamWriter(klient.GetStream(), Encoding.ASCII))
