@@ -18,15 +18,8 @@ namespace KartyPojazdowDealer
 			InitializeComponent();
 
 			// wersja programu jest ta sama co wersja schematu bazy danych (appVersion)
-			try
-			{
-				AppSettingsReader appSettingsReader = new AppSettingsReader();
-				labWersja.Text = "Wersja " + Convert.ToString(appSettingsReader.GetValue("appVersion", typeof(string)));
-			}
-			catch(InvalidOperationException)
-			{
-				labWersja.Text = "";
-			}
+			AppSettingsReader appSettingsReader = new AppSettingsReader();
+			labWersja.Text = "Wersja " + Convert.ToString(appSettingsReader.GetValue("appVersion", typeof(string)));
 		}
 
 		#region Windows Form Designer generated code
