@@ -49,16 +49,7 @@ namespace KartyPojazdowDealer.Tests
 
 			List<string> okna = Pomocnik.Odpowiedz(() => f = new FormKartyPojazdowClass(),
 				DialogResult.Cancel,
-				(Action<Form>)(k =>
-				{
-					FormKonfiguracja konfiguracja = (FormKonfiguracja)k;
-					konfiguracja.Nazwa = "Nowy Dealer";
-					konfiguracja.UlicaDom = "Polna 3";
-					konfiguracja.KodMiejscowosc = "30-001 Kraków";
-					konfiguracja.Przedrostek = "NOWY";
-					konfiguracja.KatalogEksportu = "/tmp/eksport";
-					((Button)k.Controls.Find("butOK", true)[0]).PerformClick();
-				}));
+				(Action<Form>)(k => { FormKonfiguracjaTests.Wypelnij(k, "NOWY"); FormKonfiguracjaTests.KliknijOK(k); }));
 
 			Assert.Equal(new[] { "Konfiguracja", "Konfiguracja" }, okna);
 			Assert.Equal("0.6.5", DatabaseConnect.GetDatabaseConnect().GetDatabaseVersion());

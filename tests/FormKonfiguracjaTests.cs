@@ -8,7 +8,7 @@ namespace KartyPojazdowDealer.Tests
 {
 	public class FormKonfiguracjaTests
 	{
-		private static void Wypelnij(Form f, string przedrostek)
+		internal static void Wypelnij(Form f, string przedrostek)
 		{
 			FormKonfiguracja k = (FormKonfiguracja)f;
 			k.Nazwa = "Nowy Dealer";
@@ -21,7 +21,7 @@ namespace KartyPojazdowDealer.Tests
 			k.SerwerSMTP = "poczta.lokalna";
 		}
 
-		private static void KliknijOK(Form f)
+		internal static void KliknijOK(Form f)
 		{
 			((Button)f.Controls.Find("butOK", true)[0]).PerformClick();
 		}
