@@ -39,6 +39,9 @@ namespace KartyPojazdowDealer
 		public FormEksportData()
 		{
 			InitializeComponent();
+			// DataGrid pod Mono przy wejściu w pustą siatkę edytuje nieistniejący wiersz 0,
+			// jeśli lista pozwala dodawać wiersze
+			dataTableEksportDanych.DefaultView.AllowNew = false;
 
 			dc = DatabaseConnect.GetDatabaseConnect();
 			FillGridEksportDanych();
@@ -257,6 +260,7 @@ namespace KartyPojazdowDealer
 			this.Name = "FormEksportData";
 			this.Text = "Eksportuj dane";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.FormEksportData_Closing);
+			this.Load += new System.EventHandler(this.FormEksportData_Load);
 			((System.ComponentModel.ISupportInitialize)(this.gridEksportDanych)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataTableEksportDanych)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataSetEksportDanych)).EndInit();
@@ -330,8 +334,17 @@ namespace KartyPojazdowDealer
 					// Marks the table as unsaved so that closing the form asks whether to store
 					// the change.
 					dataGridSave = false;
+					// DataGridBoolColumn pod Mono rysuje kliknięty wiersz ze stanu edycji, nie z danych
+					gridEksportDanych.EndEdit(dataGridDoEksportu, cell.RowNumber, true);
 				}
 			}
+		}
+
+		private void FormEksportData_Load(object sender, System.EventArgs e)
+		{
+			// DataGridBoolColumn pod Mono rysuje wiersz 0 ze stanu edycji, nie z danych
+			if(dataTableEksportDanych.Rows.Count != 0)
+				gridEksportDanych.EndEdit(dataGridDoEksportu, 0, true);
 		}
 
 		private void gridEksportDanych_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)

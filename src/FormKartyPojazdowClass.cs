@@ -1431,9 +1431,9 @@ namespace KartyPojazdowDealer
 			// wiadomo że użytkownik nie zmienił nic jeszcze, robione w celu pominięciu pytania przy następnym
 			// wstawianiu nowego rekordu
 			formChanged = false ;
-			// An unsaved record has no export history, so the grid is unbound instead of being
-			// queried with id 0.
-			dataGridDaneEksportu.SetDataBinding(null,null);
+			// niezapisany rekord nie ma historii eksportu: siatka dostaje pustą tabelę (id 0), bo DataGrid
+			// pod Mono bez powiązania zostawia stare kolumny i przy wejściu edytuje nieistniejący wiersz 0
+			this.MakeDataGridDaneEksportu();
 		}
 
 		// ponowne wyświetlenie aktualnego rekordu
@@ -1743,6 +1743,9 @@ namespace KartyPojazdowDealer
 			// ustalanie danych za pomocą odpowiedniego DataSet
 			this.informacjeEksportu.Tables.Add(daneEksportu);
 			this.dataGridDaneEksportu.SetDataBinding(this.informacjeEksportu, "dane") ;
+			// DataGrid pod Mono przy wejściu w pustą siatkę edytuje nieistniejący wiersz 0,
+			// jeśli lista pozwala dodawać wiersze
+			((DataView)((CurrencyManager)this.BindingContext[this.informacjeEksportu, "dane"]).List).AllowNew = false;
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)

@@ -106,6 +106,22 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		[Fact]
+		public void OknoEksportuBezOznaczonychPojazdowPrzyjmujeFokusIPodajeKomunikat()
+		{
+			DatabaseConnect dc = Pomocnik.NowaBaza();
+			Katalog(dc);
+			Pomocnik.DodajPojazd(dc, "Fiat", false);
+			FormEksportData okno = new FormEksportData();
+
+			// pusta siatka dostaje fokus przy pokazaniu okna (DataGrid.OnEnter pod Mono)
+			List<string> okna = Pomocnik.Odpowiedz(() => okno.ShowDialog(),
+				(Action<Form>)(f => { Pomocnik.Klik(okno, "butEksport"); okno.Close(); }),
+				DialogResult.OK);
+
+			Assert.Equal(new[] { "Eksportuj dane", "Brak rekordów do eksportu" }, okna);
+		}
+
+		[Fact]
 		public void OknoEksportuPokazujeOznaczoneZapisujePrzelaczenieEksportujeIWysyla()
 		{
 			DatabaseConnect dc = Pomocnik.NowaBaza();

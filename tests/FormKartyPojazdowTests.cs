@@ -186,6 +186,25 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		[Fact]
+		public void PustaHistoriaEksportuPrzyjmujeFokus()
+		{
+			DatabaseConnect dc = Pomocnik.NowaBaza();
+			Pomocnik.DodajPojazd(dc, "Fiat", true);
+			FormKartyPojazdowClass f = Otworz();
+			DataGrid historia = Pomocnik.Pole<DataGrid>(f, "dataGridDaneEksportu");
+
+			// pusta siatka zapisanej i nowej karty dostaje fokus (DataGrid.OnEnter pod Mono)
+			historia.Focus();
+			Assert.True(historia.Focused);
+			Pomocnik.Pole<TextBox>(f, "txtNrVIN").Focus();
+			Pomocnik.Klik(f, "butNewRecord");
+			historia.Focus();
+
+			Assert.True(historia.Focused);
+			Assert.Equal("", f.MarkaTypModel);
+		}
+
+		[Fact]
 		public void PoleKartyNiePrzyjmujePrzecinka()
 		{
 			Pomocnik.NowaBaza();
