@@ -155,10 +155,12 @@ namespace KartyPojazdowDealer
 		{
 			get {return this.cbxMarkaTypModel.Text ; }
 			set {
+				// Text = null zdejmuje też zaznaczenie (tu i w RodzajPrzeznaczenie); pod Mono Text = ""
+				// zostawia SelectedIndex i ta sama pozycja listy nie pokazałaby się w następnym rekordzie
 				// A non-empty value is selected by prefix through FindString. If no list item
 				// starts with it, SelectedIndex becomes -1 and the combobox shows no text, so the
 				// value is dropped from the form.
-				if ( (value == "") || (value == null) ) this.cbxMarkaTypModel.Text = "" ;
+				if ( (value == "") || (value == null) ) this.cbxMarkaTypModel.Text = null ;
 				else this.cbxMarkaTypModel.SelectedIndex = this.cbxMarkaTypModel.FindString( value ) ; 
 			}
 		}
@@ -167,7 +169,7 @@ namespace KartyPojazdowDealer
 		{
 			get { return this.cbxRodzajPrzeznaczenie.Text ; }
 			set {
-				if ( (value == "") || (value == null) ) this.cbxRodzajPrzeznaczenie.Text = "" ; 
+				if ( (value == "") || (value == null) ) this.cbxRodzajPrzeznaczenie.Text = null ; 
 				else this.cbxRodzajPrzeznaczenie.SelectedIndex = this.cbxRodzajPrzeznaczenie.FindString( value ) ; 
 			}
 		}

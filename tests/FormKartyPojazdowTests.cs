@@ -128,8 +128,11 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal("Skoda", f.MarkaTypModel);
 			Pomocnik.Klik(f, "butPreviousRecord");
 			Assert.Equal("Opel", f.MarkaTypModel);
+			// z nowej karty o pustych listach na pierwszą, której wartości są pierwsze na listach
+			Pomocnik.Klik(f, "butNewRecord");
 			Pomocnik.Klik(f, "butFirstRecord");
 			Assert.Equal("Fiat", f.MarkaTypModel);
+			Assert.Equal("osobowy", f.RodzajPrzeznaczenie);
 
 			// zmieniona karta: Anuluj zostaje na niej, Nie porzuca zmianę, Tak ją zapisuje
 			f.NrVIN = "INNY";
