@@ -39,12 +39,12 @@ namespace KartyPojazdowDealer
 		public FormEksportData()
 		{
 			InitializeComponent();
-			// DataGrid pod Mono przy wejściu w pustą siatkę edytuje nieistniejący wiersz 0,
-			// jeśli lista pozwala dodawać wiersze
-			dataTableEksportDanych.DefaultView.AllowNew = false;
 
 			dc = DatabaseConnect.GetDatabaseConnect();
 			FillGridEksportDanych();
+			// pusta siatka jest wyłączona: DataGrid pod Mono przy wejściu i klawiszach w pustej siatce
+			// przesuwa się na nieistniejący wiersz i kończy program
+			gridEksportDanych.Enabled = dataTableEksportDanych.Rows.Count != 0;
 		}
 	
 		#region Config

@@ -1424,12 +1424,12 @@ namespace KartyPojazdowDealer
 			this.DoEksportu = true;
 			// trzeba pobrać dane o dealerze
 			this.WystawiajacyKarte = this.GetDealerInfo() ;
-			// pokazanie na pasku stanu, na którym rekordzie obecnie się znajdujemy oraz jak jest ich wszystkich
-			this.SetStatusBar();
 			// rekord dodawany zostaje jako ostatni, dlatego przypisane zostaje aktualnego miejsca CurrentRecord
 			// cała liczba rekordów zwiększona o 1 (ponieważ dodajemy nowy rekord, ale jeszcze informacja nie została
 			// zapisania do bazy danych)
 			this.CurrentRecord = AllRecords + 1 ; 
+			// pokazanie na pasku stanu, na którym rekordzie obecnie się znajdujemy oraz jak jest ich wszystkich
+			this.SetStatusBar();
 			// wiadomo że użytkownik nie zmienił nic jeszcze, robione w celu pominięciu pytania przy następnym
 			// wstawianiu nowego rekordu
 			formChanged = false ;
@@ -1745,9 +1745,9 @@ namespace KartyPojazdowDealer
 			// ustalanie danych za pomocą odpowiedniego DataSet
 			this.informacjeEksportu.Tables.Add(daneEksportu);
 			this.dataGridDaneEksportu.SetDataBinding(this.informacjeEksportu, "dane") ;
-			// DataGrid pod Mono przy wejściu w pustą siatkę edytuje nieistniejący wiersz 0,
-			// jeśli lista pozwala dodawać wiersze
-			((DataView)((CurrencyManager)this.BindingContext[this.informacjeEksportu, "dane"]).List).AllowNew = false;
+			// pusta siatka jest wyłączona: DataGrid pod Mono przy wejściu i klawiszach w pustej siatce
+			// przesuwa się na nieistniejący wiersz i kończy program
+			this.dataGridDaneEksportu.Enabled = daneEksportu.Rows.Count != 0;
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)

@@ -106,19 +106,22 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		[Fact]
-		public void OknoEksportuBezOznaczonychPojazdowPrzyjmujeFokusIPodajeKomunikat()
+		public void OknoEksportuBezOznaczonychPojazdowZaczynaOdEksportuIPodajeKomunikat()
 		{
 			DatabaseConnect dc = Pomocnik.NowaBaza();
 			Katalog(dc);
 			Pomocnik.DodajPojazd(dc, "Fiat", false);
 			FormEksportData okno = new FormEksportData();
+			okno.Show();
 
-			// pusta siatka dostaje fokus przy pokazaniu okna (DataGrid.OnEnter pod Mono)
-			List<string> okna = Pomocnik.Odpowiedz(() => okno.ShowDialog(),
-				(Action<Form>)(f => { Pomocnik.Klik(okno, "butEksport"); okno.Close(); }),
-				DialogResult.OK);
+			// pusta siatka nie bierze fokusu przy pokazaniu okna, więc Tab z klawiatury nie trafia
+			// do DataGrid.ProcessGridKey
+			Assert.Same(Pomocnik.Pole<Button>(okno, "butEksport"), okno.ActiveControl);
+			Pomocnik.Klawisz(okno, Keys.Tab);
+			List<string> okna = Pomocnik.Odpowiedz(() => Pomocnik.Klik(okno, "butEksport"), DialogResult.OK);
+			okno.Close();
 
-			Assert.Equal(new[] { "Eksportuj dane", "Brak rekordów do eksportu" }, okna);
+			Assert.Equal(new[] { "Brak rekordów do eksportu" }, okna);
 		}
 
 		[Fact]

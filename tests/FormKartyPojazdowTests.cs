@@ -130,6 +130,7 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal("Opel", f.MarkaTypModel);
 			// z nowej karty o pustych listach na pierwszą, której wartości są pierwsze na listach
 			Pomocnik.Klik(f, "butNewRecord");
+			Assert.Equal("Aktualny rekord: 4      Wszystkich rekordów: 3", Status(f));
 			Pomocnik.Klik(f, "butFirstRecord");
 			Assert.Equal("Fiat", f.MarkaTypModel);
 			Assert.Equal("osobowy", f.RodzajPrzeznaczenie);
@@ -189,21 +190,22 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		[Fact]
-		public void PustaHistoriaEksportuPrzyjmujeFokus()
+		public void KlawiszPrzyPustejHistoriiEksportuNieKonczyProgramu()
 		{
 			DatabaseConnect dc = Pomocnik.NowaBaza();
 			Pomocnik.DodajPojazd(dc, "Fiat", true);
 			FormKartyPojazdowClass f = Otworz();
 			DataGrid historia = Pomocnik.Pole<DataGrid>(f, "dataGridDaneEksportu");
 
-			// pusta siatka zapisanej i nowej karty dostaje fokus (DataGrid.OnEnter pod Mono)
+			// kliknięcie w pustą siatkę zapisanej i nowej karty, potem Tab z klawiatury
+			// (DataGrid.ProcessGridKey pod Mono przesuwa komórkę w pustej liście)
 			historia.Focus();
-			Assert.True(historia.Focused);
-			Pomocnik.Pole<TextBox>(f, "txtNrVIN").Focus();
+			Pomocnik.Klawisz(f, Keys.Tab);
 			Pomocnik.Klik(f, "butNewRecord");
 			historia.Focus();
+			Pomocnik.Klawisz(f, Keys.Tab);
 
-			Assert.True(historia.Focused);
+			Assert.False(historia.Focused);
 			Assert.Equal("", f.MarkaTypModel);
 		}
 

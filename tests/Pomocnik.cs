@@ -109,6 +109,16 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		/// <summary>
+		/// Naciśnięcie klawisza tak, jak podaje je pętla komunikatów: WM_KEYDOWN do kontrolki z fokusem
+		/// </summary>
+		public static void Klawisz(Form forma, Keys klawisz)
+		{
+			Control kontrolka = forma.ActiveControl ?? forma;
+			Message komunikat = Message.Create(kontrolka.Handle, 0x0100, (IntPtr)klawisz, IntPtr.Zero);
+			kontrolka.PreProcessMessage(ref komunikat);
+		}
+
+		/// <summary>
 		/// Wykonuje akcję i odpowiada kolejno na każde nowe okno modalne: DialogResult zamyka je z tą
 		/// odpowiedzią, Action&lt;Form&gt; działa na nim. Zwraca teksty tych okien; na okno ponad
 		/// listę odpowiedzi odpowiada Cancel.
