@@ -85,9 +85,10 @@ namespace KartyPojazdowDealer
 		
 		~DatabaseConnect()
 		{
-			// Runs from the finalizer and goes through the db property, which reopens a connection
-			// if dbConn was cleared.
-			db.Close();
+			// zamyka wspólne połączenie tylko obiekt, który je udostępnia (nie ten, którego konstruktor
+			// się nie powiódł), i nie otwiera nowego tylko po to, by je zamknąć
+			if(databaseConnect == this && dbConn != null)
+				dbConn.Close();
 		}
 
 		/// <summary>
@@ -265,6 +266,7 @@ namespace KartyPojazdowDealer
 			}
 			catch (DatabaseConnectException ex)
 			{
+				RollbackTransaction();
 				throw ex;
 			}
 
@@ -282,6 +284,7 @@ namespace KartyPojazdowDealer
 			}
 			catch (DatabaseConnectException ex)
 			{
+				RollbackTransaction();
 				throw ex;
 			}
 
@@ -362,7 +365,7 @@ namespace KartyPojazdowDealer
 				sql = "SELECT * FROM viewGetDealerInfo";
 				// The settings must be read from the view before tabDealer and the view are
 				// dropped below; after the drops this data exists only in tabKonfiguracja.
-				Result = db.GetRowHash(sql);
+				Result = Execute(sql).GetRowHash();
 				
 				
 				string param_name="przedrostek";
@@ -428,6 +431,7 @@ namespace KartyPojazdowDealer
 			}
 			catch(DatabaseConnectException ex)
 			{
+				RollbackTransaction();
 				throw ex;
 			}
 
@@ -439,6 +443,7 @@ namespace KartyPojazdowDealer
 			}
 			catch (DatabaseConnectException ex)
 			{
+				RollbackTransaction();
 				throw ex;
 			}
 

@@ -93,11 +93,9 @@ namespace KartyPojazdowDealer
 				throw new ExportDataException(GetMessageForError(ResultCode.ERROR_DATABASE,ex.Message),ResultCode.ERROR_DATABASE);
 			}
 			try{
-				// If reading fails the message is only shown, and the loop below then runs over an
-				// empty result set, still creating an empty file.
 				rs =dc.Execute(sql);
 			}catch(DatabaseConnectException error){
-				System.Windows.Forms.MessageBox.Show(error.Message,"Odczyt rekordów do eksportu",MessageBoxButtons.OK,MessageBoxIcon.Error);			
+				throw new ExportDataException(GetMessageForError(ResultCode.ERROR_DATABASE,error.Message),ResultCode.ERROR_DATABASE);
 			}
 
 
@@ -141,7 +139,7 @@ namespace KartyPojazdowDealer
 				SetExportInDatabase(exportFileName, rs);
 			}
 			catch(UnauthorizedAccessException notPermit){
-				System.Windows.Forms.MessageBox.Show("Brak uprawanień dostępu do pliku!\n"+ notPermit.Message,"Bład dostępu do pliku",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				throw new ExportDataException(GetMessageForError(ResultCode.ERROR_FILE_OPEN,"Brak uprawanień dostępu do pliku!\n"+ notPermit.Message),ResultCode.ERROR_FILE_OPEN);
 			}
 
 			return exportFileName;
@@ -330,7 +328,7 @@ namespace KartyPojazdowDealer
 				dc.Execute(sql);
 			}
 			catch(DatabaseConnectException error){
-				System.Windows.Forms.MessageBox.Show(error.Message,"Błąd",MessageBoxButtons.OK,MessageBoxIcon.Error);			
+				throw new ExportDataException(GetMessageForError(ResultCode.ERROR_DATABASE,error.Message),ResultCode.ERROR_DATABASE);
 			}
 			// ID dodanego rekordu
 			int idPlikEksportu = dc.GetLastInsertID();

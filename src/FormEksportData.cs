@@ -380,9 +380,10 @@ namespace KartyPojazdowDealer
 		/// </summary>
 		private void butEksport_Click(object sender, System.EventArgs e)
 		{
-			//wiadomosc ze nie wszystkie dane beda eksortowane
-			if(CheckIfValuesChanged() &&
-				MessageBox.Show("Niektóre rekordy nie zostaną eksportowane, zapisać zmiany?", "Informacja", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			//wiadomosc ze nie wszystkie dane beda eksortowane; bez wyłączonych rekordów niezapisane zmiany
+			//(ponowne zaznaczenie) zapisywane są bez pytania
+			if(CheckIfValuesChanged() ?
+				MessageBox.Show("Niektóre rekordy nie zostaną eksportowane, zapisać zmiany?", "Informacja", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes : !dataGridSave)
 			{
 				try
 				{
@@ -452,12 +453,9 @@ namespace KartyPojazdowDealer
 			{
 				DataRow row = view[i].Row;
 					
-				if(row["do_eksportu"].ToString() == "False")
-				{
-					// Only unmarked rows are written; rows marked for export are not touched here.
-					string query = "UPDATE tabPojazd SET do_eksportu = 'False' WHERE id_pojazd=" + DatabaseConnect.Quote(row["id_pojazd"].ToString());
-					dc.Execute(query);
-				}
+				// zapisywany jest stan każdego wiersza, także ponownie zaznaczonego do eksportu
+				string query = "UPDATE tabPojazd SET do_eksportu = " + DatabaseConnect.Quote(row["do_eksportu"].ToString()) + " WHERE id_pojazd=" + DatabaseConnect.Quote(row["id_pojazd"].ToString());
+				dc.Execute(query);
 			}
 
 			// Set only after every update has run. If an update throws, the flag stays false and

@@ -157,11 +157,11 @@ namespace KartyPojazdowDealer
 			set {
 				// Text = null zdejmuje też zaznaczenie (tu i w RodzajPrzeznaczenie); pod Mono Text = ""
 				// zostawia SelectedIndex i ta sama pozycja listy nie pokazałaby się w następnym rekordzie
-				// A non-empty value is selected by prefix through FindString. If no list item
-				// starts with it, SelectedIndex becomes -1 and the combobox shows no text, so the
+				// A non-empty value is selected by an exact match of the list item (Items.IndexOf). If no
+				// list item equals it, SelectedIndex becomes -1 and the combobox shows no text, so the
 				// value is dropped from the form.
 				if ( (value == "") || (value == null) ) this.cbxMarkaTypModel.Text = null ;
-				else this.cbxMarkaTypModel.SelectedIndex = this.cbxMarkaTypModel.FindString( value ) ; 
+				else this.cbxMarkaTypModel.SelectedIndex = this.cbxMarkaTypModel.Items.IndexOf( value ) ; 
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace KartyPojazdowDealer
 			get { return this.cbxRodzajPrzeznaczenie.Text ; }
 			set {
 				if ( (value == "") || (value == null) ) this.cbxRodzajPrzeznaczenie.Text = null ; 
-				else this.cbxRodzajPrzeznaczenie.SelectedIndex = this.cbxRodzajPrzeznaczenie.FindString( value ) ; 
+				else this.cbxRodzajPrzeznaczenie.SelectedIndex = this.cbxRodzajPrzeznaczenie.Items.IndexOf( value ) ; 
 			}
 		}
 
@@ -1270,8 +1270,9 @@ namespace KartyPojazdowDealer
 
 			// formatka jest przypisywana jako podrzędna tego okna
 			this.AddOwnedForm(licznikOknien);
-			// wyświetlamy obiekt
+			// wyświetlamy obiekt, a po zamknięciu zwalniamy
 			licznikOknien.ShowDialog();
+			licznikOknien.Dispose();
 		}
 
 		// metoda wypełniająca listę obiektu combobox nazwami marki, typu, modelu
@@ -1348,9 +1349,8 @@ namespace KartyPojazdowDealer
 		// wywoływany jest FormEksportData, czyli okno eksportu rekordów
 		private void menuItemEksport_Click(object sender, System.EventArgs e)
 		{
-			// The result is ignored, so the export window opens even after Cancel or a failed
-			// save; unsaved edits are then overwritten by RefreshCurrentRecord.
-			SaveRecordQuestion() ;
+			// po Anuluj lub nieudanym zapisie okno eksportu się nie otwiera i zmiany zostają na karcie
+			if (!this.SaveRecordQuestion()) return ;
 			FormEksportData licznikOknien = new FormEksportData();
 			licznikOknien.ShowDialog();
 			// The export window can change do_eksportu and add export rows, so the record and its
@@ -1683,8 +1683,10 @@ namespace KartyPojazdowDealer
 						this.dc.Execute(menuSQL);
 						// następuje przeliczenie aktualnej ilości rekordów po usunięciu jednego z nich
 						this.AllRecords = this.dc.RecordCount("tabPojazd");
-						// jak to wiadomo, kiedy usuwamy jeden rekord zawsze wracamy 1 do tyłu (pierwszy lub poprzedni)
-						this.PreviousRecord();
+						// jak to wiadomo, kiedy usuwamy jeden rekord zawsze wracamy 1 do tyłu (pierwszy lub poprzedni),
+						// a po usunięciu ostatniego rekordu w bazie dodaje się nowy, jak przy starcie
+						if (this.AllRecords == 0) this.AddNewRecord() ;
+						else this.PreviousRecord();
 					}
 					catch (DatabaseConnectException databaseConnectException)
 					{
@@ -1719,9 +1721,17 @@ namespace KartyPojazdowDealer
 				"FROM tabEksport INNER JOIN tabPlikEksportu " +
 				"ON tabEksport.id_plik_eksportu=tabPlikEksportu.id_plik_eksportu " + 
 				"WHERE tabEksport.id_pojazd = " + DatabaseConnect.Quote(this.IdPojazd);
-			// This query is outside any try block, so a DatabaseConnectException here reaches the
-			// caller, including the constructor and SetRecord, unhandled.
-			SQLite.NET.SQLiteResultSet rsData = dc.Execute(zapytanie);
+			SQLite.NET.SQLiteResultSet rsData = new SQLite.NET.SQLiteResultSet ();
+			try
+			{
+				rsData = dc.Execute(zapytanie);
+			}
+			catch (DatabaseConnectException databaseConnectException)
+			{
+				MessageBox.Show(
+					databaseConnectException.Message, "Bład przy zapytaniu",
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 			
 			// jeżeli istnieją dane odnośnie eksportu z danego rekordu
 			if(rsData.Rows.Count != 0)

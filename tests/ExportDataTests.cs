@@ -76,6 +76,15 @@ namespace KartyPojazdowDealer.Tests
 			dc.Execute("UPDATE tabPojazd SET do_eksportu = 'False'");
 			blad = Assert.Throws<ExportDataException>(() => new ExportData().ExportToFile());
 			Assert.Equal(ExportData.ResultCode.EMPTY_RECORD_SET, blad.ErrorCode);
+
+			// pliku nie da się utworzyć (w jego miejscu jest katalog): błąd, nic nie jest zapisane w bazie
+			dc.Execute("UPDATE tabPojazd SET do_eksportu = 'True'");
+			Directory.CreateDirectory(NazwaPliku(dc.GetConfigurationValue("katalog_eksportu")));
+			okna = Pomocnik.Odpowiedz(() => blad = Assert.Throws<ExportDataException>(() => new ExportData().ExportToFile()));
+			Assert.Empty(okna);
+			Assert.Equal(ExportData.ResultCode.ERROR_FILE_OPEN, blad.ErrorCode);
+			Assert.Equal(1, dc.RecordCount("tabPlikEksportu"));
+			Assert.Equal(2, dc.RecordCount("viewEksportDanych"));
 		}
 
 		[Fact]
@@ -122,6 +131,41 @@ namespace KartyPojazdowDealer.Tests
 			okno.Close();
 
 			Assert.Equal(new[] { "Brak rekordów do eksportu" }, okna);
+		}
+
+		[Fact]
+		public void PonownieZaznaczonyPojazdJestZapisanyIEksportowany()
+		{
+			DatabaseConnect dc = Pomocnik.NowaBaza();
+			Pomocnik.DodajPojazd(dc, "Fiat", true);
+			Pomocnik.DodajPojazd(dc, "Opel", true);
+			FormEksportData okno = new FormEksportData();
+			DataGrid siatka = Pomocnik.Pole<DataGrid>(okno, "gridEksportDanych");
+			Action przelaczOpla = () =>
+			{
+				siatka.CurrentCell = new DataGridCell(1, 1);
+				Pomocnik.Wywolaj(okno, "gridEksportDanych_MouseDown", siatka, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
+				Pomocnik.Wywolaj(okno, "gridEksportDanych_Click", siatka, EventArgs.Empty);
+			};
+
+			// Opel wyłączony i zapisany, eksport przerwany (bez katalogu), potem Opel zaznaczony ponownie
+			SerwerSmtp serwer = new SerwerSmtp("127.0.0.1");
+			List<string> okna;
+			using (serwer)
+				okna = Pomocnik.Odpowiedz(() => okno.ShowDialog(),
+					(Action<Form>)(f =>
+					{
+						przelaczOpla();
+						Pomocnik.Klik(okno, "butEksport");
+						przelaczOpla();
+						Pomocnik.Klik(okno, "butEksport");
+					}),
+					DialogResult.Yes, DialogResult.No, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+
+			Assert.Equal("Eksport danych przeprowadzono poprawnie.", okna[okna.Count - 1]);
+			Assert.Equal(2, dc.RecordCount("SELECT * FROM tabEksport WHERE id_pojazd IN (1, 2)"));
+			string tekst = Encoding.GetEncoding(1250).GetString(File.ReadAllBytes(NazwaPliku(dc.GetConfigurationValue("katalog_eksportu"))));
+			Assert.Contains(",Opel,", tekst);
 		}
 
 		[Fact]

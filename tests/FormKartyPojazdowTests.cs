@@ -170,6 +170,14 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal(0, dc.RecordCount("tabEksport"));
 			Assert.Equal("Fiat", f.MarkaTypModel);
 			Assert.Equal("Aktualny rekord: 1      Wszystkich rekordów: 2", Status(f));
+
+			// po usunięciu ostatniej karty w bazie pokazuje się nowa, pusta karta
+			Pomocnik.Odpowiedz(() => Pomocnik.Klik(f, "menuItemUsunRekord"), DialogResult.Yes);
+			Pomocnik.Odpowiedz(() => Pomocnik.Klik(f, "menuItemUsunRekord"), DialogResult.Yes);
+			Assert.Equal(0, dc.RecordCount("tabPojazd"));
+			Assert.True(Pomocnik.Pole<bool>(f, "newRecord"));
+			Assert.Equal("", f.NrVIN);
+			Assert.Equal("Aktualny rekord: 1      Wszystkich rekordów: 0", Status(f));
 		}
 
 		[Fact]
@@ -243,7 +251,7 @@ namespace KartyPojazdowDealer.Tests
 		}
 
 		[Fact]
-		public void ZamkniecieZeZmienionaKartaPytaIAnulujZostawiaOkno()
+		public void ZamkniecieIEksportZeZmienionaKartaPytajaIAnulujZostawiaKarte()
 		{
 			DatabaseConnect dc = Pomocnik.NowaBaza();
 			Pomocnik.DodajPojazd(dc, "Fiat", true);
@@ -255,6 +263,11 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal(new[] { "Rekord został zmodyfikowany, chcesz go zapisać?" }, okna);
 			Assert.True(f.Visible);
 			Assert.False(f.IsDisposed);
+
+			// Plik → Eksport… po Anuluj nie otwiera okna eksportu i zostawia zmianę na karcie
+			okna = Pomocnik.Odpowiedz(() => Pomocnik.Klik(f, "menuItemEksport"), DialogResult.Cancel);
+			Assert.Equal(new[] { "Rekord został zmodyfikowany, chcesz go zapisać?" }, okna);
+			Assert.Equal("INNY", f.NrVIN);
 		}
 	}
 }

@@ -88,6 +88,21 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal("", dc.GetConfigurationValue("nazwa"));
 		}
 
+		[Theory]
+		[InlineData("Przedrostek", "przedrostek")]
+		[InlineData("AdresEmail", "adres_email")]
+		public void ZmianaJednegoPolaPytaPrzyZamknieciuIZapisuje(string pole, string klucz)
+		{
+			DatabaseConnect dc = Pomocnik.NowaBaza();
+
+			List<string> okna = Pomocnik.Odpowiedz(() => new FormKonfiguracja().ShowDialog(),
+				(Action<Form>)(f => { typeof(FormKonfiguracja).GetProperty(pole).SetValue(f, "INNY", null); f.Close(); }),
+				DialogResult.Yes);
+
+			Assert.Equal(new[] { "Konfiguracja", "Zmieniono dane, zapisać zmiany?" }, okna);
+			Assert.Equal("INNY", dc.GetConfigurationValue(klucz));
+		}
+
 		[Fact]
 		public void UzyjDomyslnegoWpisujeDefaultServerSMTP()
 		{
