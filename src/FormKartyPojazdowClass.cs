@@ -1266,13 +1266,13 @@ namespace KartyPojazdowDealer
 		private void ShowFormDaneDealera()
 		{
 			// tworzony jest obiekt formatki konfiguracji z danymi o dealerze
-			Form licznikOknien = new FormKonfiguracja();
+			Form formKonfiguracja = new FormKonfiguracja();
 
 			// formatka jest przypisywana jako podrzędna tego okna
-			this.AddOwnedForm(licznikOknien);
+			this.AddOwnedForm(formKonfiguracja);
 			// wyświetlamy obiekt, a po zamknięciu zwalniamy
-			licznikOknien.ShowDialog();
-			licznikOknien.Dispose();
+			formKonfiguracja.ShowDialog();
+			formKonfiguracja.Dispose();
 		}
 
 		// metoda wypełniająca listę obiektu combobox nazwami marki, typu, modelu
@@ -1351,8 +1351,8 @@ namespace KartyPojazdowDealer
 		{
 			// po Anuluj lub nieudanym zapisie okno eksportu się nie otwiera i zmiany zostają na karcie
 			if (!this.SaveRecordQuestion()) return ;
-			FormEksportData licznikOknien = new FormEksportData();
-			licznikOknien.ShowDialog();
+			FormEksportData formEksportData = new FormEksportData();
+			formEksportData.ShowDialog();
 			// The export window can change do_eksportu and add export rows, so the record and its
 			// history are read again. On an unsaved new record this loads the row at position
 			// AllRecords + 1, which does not exist, so the blank form stays and the grid is
@@ -1628,8 +1628,8 @@ namespace KartyPojazdowDealer
 		// wyświetlana jest formatka z listą zmian programu
 		private void menuItemChangeLog_Click(object sender, System.EventArgs e)
 		{
-			KartyPojazdowSzyfrowanie.FormChangeLog licznikOknien = new KartyPojazdowSzyfrowanie.FormChangeLog();
-			licznikOknien.ShowDialog();
+			KartyPojazdowSzyfrowanie.FormChangeLog formChangeLog = new KartyPojazdowSzyfrowanie.FormChangeLog();
+			formChangeLog.ShowDialog();
 		}
 		
 		// funkcja pomocnicza, która reaguje na kliknięcie menu item Usuń rekord
