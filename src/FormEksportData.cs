@@ -12,7 +12,7 @@ namespace KartyPojazdowDealer
 	/// </summary>
 	public class FormEksportData : System.Windows.Forms.Form
 	{
-		private const int DoZrobieniaPosition = 1;
+		private const int DoEksportuPosition = 1;
 		private System.Windows.Forms.DataGrid gridEksportDanych;
 		private System.Data.DataSet dataSetEksportDanych;
 		private System.Data.DataTable dataTableEksportDanych;
@@ -317,7 +317,7 @@ namespace KartyPojazdowDealer
 			{
 				// Index 1 in the table style is the "do_eksportu" column, because "lp" is style
 				// column 0 and "id_pojazd" has no style column.
-				if( cell.ColumnNumber == DoZrobieniaPosition)
+				if( cell.ColumnNumber == DoEksportuPosition)
 				{
 					DataView view = ((DataTable)gridEksportDanych.DataSource).DefaultView;
 					// Rows are taken through DefaultView, so the displayed row number still finds
@@ -401,7 +401,7 @@ namespace KartyPojazdowDealer
 				}
 			}
 
-			string resultForm = "";
+			string exportFileName = "";
 			
 			//obiekt eksportu
 			ExportData export = new ExportData();
@@ -409,9 +409,9 @@ namespace KartyPojazdowDealer
 			try
 			{
 				//przeprowadzenie eksportu
-				resultForm = export.ExportToFile();
+				exportFileName = export.ExportToFile();
 				//wysłanie pliku eksportu
-				export.SendFile(resultForm);
+				export.SendFile(exportFileName);
 
 			}catch (ExportDataException ex)
 			{
