@@ -167,9 +167,7 @@ namespace KartyPojazdowDealer
 		public static byte[] UTF2CodePage(string str,int codePage)
 
 		{
-			System.Text.Encoding utf8Encoding = System.Text.Encoding.GetEncoding(codePage);
-			byte[] utf8Buff = utf8Encoding.GetBytes(str);
-			return utf8Buff;
+			return System.Text.Encoding.GetEncoding(codePage).GetBytes(str);
 		}
 
 		/// <summary>
@@ -405,7 +403,7 @@ namespace KartyPojazdowDealer
 				if (MessageBox.Show("Brak katalogu dla danych eksportu, utworzyć?", "Brak katalogu",
 					MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					DirectoryInfo d = Directory.CreateDirectory(FilePath);			
+					Directory.CreateDirectory(FilePath);
 				}
 				else
 					return false;

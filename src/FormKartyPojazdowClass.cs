@@ -269,7 +269,7 @@ namespace KartyPojazdowDealer
 				// The returned object is not kept; the call is made for its side effect of
 				// creating or converting the database. Errors are rethrown so the constructor can
 				// report them.
-				DatabaseConnect databaseConnect = DatabaseConnect.GetDatabaseConnect() ;
+				DatabaseConnect.GetDatabaseConnect() ;
 			}
 			catch(DatabaseConnectException databaseConnectException)
 			{
@@ -1014,10 +1014,8 @@ namespace KartyPojazdowDealer
 		private bool CheckIfDataAreCorrect()
 		{
 			// tutaj ustawiane są odpowiednie zmienne, które odpowiadaja za poprawność wyświetlenia błędów
-			MessageBoxButtons messageBoxButtons = new System.Windows.Forms.MessageBoxButtons();
-			MessageBoxIcon messageBoxIcon = new System.Windows.Forms.MessageBoxIcon();
-			messageBoxButtons = MessageBoxButtons.OK;
-			messageBoxIcon = MessageBoxIcon.Error;
+			MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
+			MessageBoxIcon messageBoxIcon = MessageBoxIcon.Error;
 
 			// marka, typ, model
 			if((this.MarkaTypModel == null) || (this.MarkaTypModel == ""))
@@ -1372,13 +1370,11 @@ namespace KartyPojazdowDealer
 		// która to monituje użytkownika czy chce on dokonać wpisania rekordu do bazy
 		private void FirstRecord()
 		{
-			SQLite.NET.SQLiteResultSet rsData = new SQLite.NET.SQLiteResultSet ();
 			this.CurrentRecord = 1 ;
 			SetRecord(this.CurrentRecord - 1);
 		}
 		private void PreviousRecord()
 		{
-			SQLite.NET.SQLiteResultSet rsData = new SQLite.NET.SQLiteResultSet ();
 			this.CurrentRecord -= 1 ;
 			// Going back from record 1 stays on record 1 rather than reading a negative offset.
 			if (this.CurrentRecord < 1) this.FirstRecord() ;
@@ -1386,7 +1382,6 @@ namespace KartyPojazdowDealer
 		}
 		private void NextRecord()
 		{
-			SQLite.NET.SQLiteResultSet rsData = new SQLite.NET.SQLiteResultSet ();
 			// At the last record Next does nothing; on an unsaved new record CurrentRecord is
 			// already past AllRecords, so Next stays there.
 			if (this.CurrentRecord < this.AllRecords)
@@ -1397,7 +1392,6 @@ namespace KartyPojazdowDealer
 		}
 		private void LastRecord()
 		{
-			SQLite.NET.SQLiteResultSet rsData = new SQLite.NET.SQLiteResultSet ();
 			// With an empty table this gives offset -1.
 			this.CurrentRecord = this.AllRecords ;
 			SetRecord(this.CurrentRecord - 1);
