@@ -51,7 +51,7 @@ namespace KartyPojazdowDealer
 
 			pressOkButton = false;
 
-			// Wywietlamy dane konfiguracji jeeli istniej, jak nie pokazujemy stosowny napis
+			// Wyświetlamy dane konfiguracji jeżeli istnieją, jak nie pokazujemy stosowny napis
 			if (dc.GetConfigurationValue("nazwa") == "" || dc.GetConfigurationValue("ulica_dom") == "" || dc.GetConfigurationValue("kod_miasto") == "" || dc.GetConfigurationValue("katalog_eksportu") == "" || dc.GetConfigurationValue("przedrostek") == "")
 				labBrakDanych.Visible = true;		// nie ma danych
 
