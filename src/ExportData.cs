@@ -34,17 +34,17 @@ namespace KartyPojazdowDealer
 
 		#region Mamber Variables
 		public char EKSPORT_COMMA;
-		private string txtFilePath;
+		private string filePath;
 		
 		private DatabaseConnect dc;
 		#endregion
 		#region Properties
 		public string FilePath{
 			get{
-				return txtFilePath;
+				return filePath;
 			}
 			set{
-				txtFilePath = value;
+				filePath = value;
 			}
 		}
 		#endregion
