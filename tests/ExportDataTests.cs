@@ -141,12 +141,6 @@ namespace KartyPojazdowDealer.Tests
 			Pomocnik.DodajPojazd(dc, "Opel", true);
 			FormEksportData okno = new FormEksportData();
 			DataGrid siatka = Pomocnik.Pole<DataGrid>(okno, "gridEksportDanych");
-			Action przelaczOpla = () =>
-			{
-				siatka.CurrentCell = new DataGridCell(1, 1);
-				Pomocnik.Wywolaj(okno, "gridEksportDanych_MouseDown", siatka, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
-				Pomocnik.Wywolaj(okno, "gridEksportDanych_Click", siatka, EventArgs.Empty);
-			};
 
 			// Opel wyłączony i zapisany, eksport przerwany (bez katalogu), potem Opel zaznaczony ponownie
 			SerwerSmtp serwer = new SerwerSmtp("127.0.0.1");
@@ -155,9 +149,9 @@ namespace KartyPojazdowDealer.Tests
 				okna = Pomocnik.Odpowiedz(() => okno.ShowDialog(),
 					(Action<Form>)(f =>
 					{
-						przelaczOpla();
+						PrzelaczOpla(okno, siatka);
 						Pomocnik.Klik(okno, "butEksport");
-						przelaczOpla();
+						PrzelaczOpla(okno, siatka);
 						Pomocnik.Klik(okno, "butEksport");
 					}),
 					DialogResult.Yes, DialogResult.No, DialogResult.OK, DialogResult.Yes, DialogResult.OK);
@@ -166,6 +160,16 @@ namespace KartyPojazdowDealer.Tests
 			Assert.Equal(2, dc.RecordCount("SELECT * FROM tabEksport WHERE id_pojazd IN (1, 2)"));
 			string tekst = Encoding.GetEncoding(1250).GetString(File.ReadAllBytes(NazwaPliku(dc.GetConfigurationValue("katalog_eksportu"))));
 			Assert.Contains(",Opel,", tekst);
+		}
+
+		/// <summary>
+		/// Kliknięcie w komórkę "Do eksportu" drugiego wiersza (Opel)
+		/// </summary>
+		private static void PrzelaczOpla(FormEksportData okno, DataGrid siatka)
+		{
+			siatka.CurrentCell = new DataGridCell(1, 1);
+			Pomocnik.Wywolaj(okno, "gridEksportDanych_MouseDown", siatka, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
+			Pomocnik.Wywolaj(okno, "gridEksportDanych_Click", siatka, EventArgs.Empty);
 		}
 
 		[Fact]
@@ -189,10 +193,7 @@ namespace KartyPojazdowDealer.Tests
 				okna = Pomocnik.Odpowiedz(() => okno.ShowDialog(),
 					(Action<Form>)(f =>
 					{
-						// kliknięcie w komórkę "Do eksportu" drugiego wiersza (Opel)
-						siatka.CurrentCell = new DataGridCell(1, 1);
-						Pomocnik.Wywolaj(okno, "gridEksportDanych_MouseDown", siatka, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
-						Pomocnik.Wywolaj(okno, "gridEksportDanych_Click", siatka, EventArgs.Empty);
+						PrzelaczOpla(okno, siatka);
 						Pomocnik.Klik(okno, "butEksport");
 					}),
 					DialogResult.Yes, DialogResult.OK);
